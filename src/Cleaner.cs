@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class Cleaner : MonoBehaviour
+{
+    public void Clicked()
+    {
+        Destroy(gameObject);
+    }
+
+    void Start()
+    {
+        
+    }
+
+    void Update()
+    {
+        
+    }
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty placeholder behaviour with no logic.
+/// </summary>
+public class Stage1AdsController : MonoBehaviour
+{
+
+    // Start is called before the first frame update
+    void Start()
+    {
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+
+}
