@@ -41,11 +41,12 @@ public class FakeConciergeMovingController : MonoBehaviour
         enterButton = GameObject.Find("Faker");
         inPosition = enterButton.transform.localPosition;
 
-        // The first slide starts here, but the coroutine only runs up to its first yield later,
-        // after animator is assigned below.
+        animator = GetComponent<Animator>();
+
+        // The first slide starts here and runs at once up to its first yield, which sets
+        // animator.speed, so animator is assigned above.
         StartCoroutine(StartSlide());
 
-        animator = GetComponent<Animator>();
         animator.speed = 0f;
 
         if (PlayerPrefs.GetString("MODE", "NORMAL") == "HARD")
