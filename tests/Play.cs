@@ -43,6 +43,21 @@ public abstract class Play
         return Make(name).AddComponent<T>();
     }
 
+    protected static Component Attach(GameObject target, string script)
+    {
+        System.Type type = typeof(repro).Assembly.GetType(script);
+        return (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(target, null);
+    }
+
+    // A page as its scene has it: the loading bar, the header and the page's director.
+    protected static Image Page(int number)
+    {
+        Image bar = Bar();
+        Label("HeaderStageName");
+        Attach(Make("Director"), "Stage" + number + "Director");
+        return bar;
+    }
+
     protected static Image Bar()
     {
         Image bar = Add<Image>("ProgressBarPrefab");
