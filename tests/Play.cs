@@ -45,8 +45,14 @@ public abstract class Play
 
     protected static Component Attach(GameObject target, string script)
     {
+        return (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(typeof(repro).Assembly.GetType(script)).Invoke(target, null);
+    }
+
+    // What a button's click does: calls the method of the script on the object.
+    protected static void Call(GameObject target, string script, string method)
+    {
         System.Type type = typeof(repro).Assembly.GetType(script);
-        return (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(target, null);
+        type.GetMethod(method).Invoke(typeof(GameObject).GetMethod("GetComponent").MakeGenericMethod(type).Invoke(target, null), null);
     }
 
     // A page as its scene has it: the loading bar, the header and the page's director.
