@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Reflection;
 using StandIn;
 using UnityEngine;
 using UnityEngine.UI;
@@ -82,5 +84,31 @@ public class EasterTests : Play
         bar.fillAmount = 1;
         Host.Frame();
         Assert.Equal("NovelScene", Scene);
+    }
+
+    [Fact]
+    public void AdBlockStopsTheGenerators()
+    {
+        PlayerPrefs.SetInt("EASTER", 1);
+        Canvas();
+        Make("Content");
+        string[] generators = { "BannerGenerator", "Stage4Generator", "Stage6AdsGenerator", "Stage10Generator", "Stage12AdsGenerator", "Stage12Generator", "Stage15Generator", "Stage18Generator", "Stage18AdsGenerator", "Stage23Generator", "Stage27Generator" };
+        foreach (string name in generators)
+        {
+            Component generator = Attach(Make(name), name);
+            foreach (FieldInfo field in generator.GetType().GetFields().Where(f => f.FieldType == typeof(GameObject)))
+            {
+                // Every copy of a prefab carries a CanvasRenderer, which nothing else in the scene has.
+                GameObject prefab = Host.Prefab(field.Name);
+                prefab.AddComponent<CanvasRenderer>();
+                field.SetValue(generator, prefab);
+            }
+        }
+        Host.Run(10f);
+        Object.FindObjectOfType<Stage12Generator>().scrolled();
+        Host.Frame();
+
+        Assert.Null(Object.FindObjectOfType<CanvasRenderer>());
+        Assert.Empty(Host.Errors);
     }
 }
