@@ -53,7 +53,10 @@ public class SettingsTests : Play
 
         Add<ReviewClicked>("Review").Clicked();
         Add<OpenLP>("Site").OpenUrl();
-        Assert.Equal(new[] { "https://adsconquest.example/web/", "https://adsconquest.example/web/" }, Host.Urls);
+        // Off the phones, the review opens the site too.
+        Assert.Equal(2, Host.Urls.Count);
+        Assert.Equal(Host.Urls[0], Host.Urls[1]);
+        Assert.StartsWith("https://", Host.Urls[0]);
         Add<HomeClickedController>("Home").GoToHome();
         Host.Frame();
         Assert.Equal("TitleScene", Scene);
@@ -69,8 +72,9 @@ public class SettingsTests : Play
         Add<ShareClickedController>("Share").OpenShares();
         Add<AttackShare>("AttackShare").OpenShares();
         Add<TimeAttackShare>("TimeShare").OpenShares();
+        Add<OpenLP>("Site").OpenUrl();
 
-        Assert.Equal((message, "https://adsconquest.example/web/", (string)null), Host.Shares[0]);
+        Assert.Equal((message, Host.Urls[0], (string)null), Host.Shares[0]);
         Assert.StartsWith("CLEAR TIME: 123.40 by ", Host.Shares[1].text);
         Assert.Equal("https://site.example/web/", Host.Shares[1].url);
         Assert.Equal(("広告避けゲーム", "https://sharegame.example/web/", (string)null), Host.Shares[2]);

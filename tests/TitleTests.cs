@@ -47,27 +47,19 @@ public class TitleTests : Play
         Assert.NotNull(GameObject.Find("TitleHardButton"));
     }
 
-    [Fact]
-    public void LogoTakesTheEnglishSpriteOutsideJapanese()
+    [Theory]
+    [InlineData("ja-JP", false)]
+    [InlineData("en-US", true)]
+    [InlineData("fr-FR", true)]
+    public void LogoTakesTheEnglishSpriteOutsideJapanese(string culture, bool english)
     {
-        Sprite en = new Sprite();
+        Language(culture);
         Image logo = Add<Image>("Logo");
         Sprite ja = logo.sprite = new Sprite();
         Localizer localizer = Add<Localizer>("Localizer");
         localizer.Ja = logo.gameObject;
-        localizer.En = en;
-
-        Language("ja-JP");
+        localizer.En = new Sprite();
         Host.Frame();
-        Assert.Same(ja, logo.sprite);
-
-        Host.Reset("TitleScene");
-        logo = Add<Image>("Logo");
-        localizer = Add<Localizer>("Localizer");
-        localizer.Ja = logo.gameObject;
-        localizer.En = en;
-        Language("en-US");
-        Host.Frame();
-        Assert.Same(en, logo.sprite);
+        Assert.Same(english ? localizer.En : ja, logo.sprite);
     }
 }
