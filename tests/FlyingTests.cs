@@ -5,16 +5,6 @@ using Xunit;
 
 public class FlyingTests : Play
 {
-    static float X(string name)
-    {
-        return GameObject.Find(name).transform.position.x;
-    }
-
-    static float Y(string name)
-    {
-        return GameObject.Find(name).transform.position.y;
-    }
-
     // Runs frames until the object appears; gives the time that took.
     static float Until(string name)
     {

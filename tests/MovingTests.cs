@@ -4,11 +4,6 @@ using Xunit;
 
 public class MovingTests : Play
 {
-    static float Y(string name)
-    {
-        return GameObject.Find(name).transform.position.y;
-    }
-
     [Theory]
     [InlineData("NORMAL", 1.5f)]
     [InlineData("HARD", 0.6f)]
@@ -134,11 +129,6 @@ public class MovingTests : Play
         Assert.Equal(-300f - 4000f, Y("under20"));
         Assert.NotNull(GameObject.Find("banner1"));
         Assert.Null(GameObject.Find("banner21"));
-    }
-
-    static int Index(string name)
-    {
-        return GameObject.Find(name).transform.GetSiblingIndex();
     }
 
     [Fact]

@@ -103,6 +103,21 @@ public abstract class Play
         return Host.Events.Any(e => e.name == "Pages" && e.data.ContainsKey(key));
     }
 
+    protected static int Index(string name)
+    {
+        return GameObject.Find(name).transform.GetSiblingIndex();
+    }
+
+    protected static float X(string name)
+    {
+        return GameObject.Find(name).transform.position.x;
+    }
+
+    protected static float Y(string name)
+    {
+        return GameObject.Find(name).transform.position.y;
+    }
+
     protected static string Scene
     {
         get { return UnityEngine.SceneManagement.SceneManager.GetActiveScene().name; }

@@ -6,11 +6,6 @@ using Xunit;
 
 public class PopupTests : Play
 {
-    static int Index(string name)
-    {
-        return GameObject.Find(name).transform.GetSiblingIndex();
-    }
-
     [Theory]
     [InlineData("NORMAL", false)]
     [InlineData("HARD", true)]

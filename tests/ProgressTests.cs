@@ -104,7 +104,7 @@ public class ProgressTests : Play
         Host.Frame();
         Assert.NotNull(GameObject.Find("HowtoPrefab3"));
         GameObject tutorial = GameObject.Find("enterPrefab");
-        Assert.True(tutorial.transform.GetSiblingIndex() > GameObject.Find("HowtoPrefab3").transform.GetSiblingIndex());
+        Assert.True(tutorial.transform.GetSiblingIndex() > Index("HowtoPrefab3"));
         Host.Frame();
 
         tutorial.GetComponent<TutorialEnterController>().Clicked();

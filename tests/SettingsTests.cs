@@ -49,7 +49,7 @@ public class SettingsTests : Play
         Host.Frame();
 
         Assert.All(Names, n => Assert.Null(GameObject.Find(n)));
-        Assert.True(GameObject.Find("HowtoPrefab").transform.GetSiblingIndex() > GameObject.Find("GrayTopPrefab").transform.GetSiblingIndex());
+        Assert.True(Index("HowtoPrefab") > Index("GrayTopPrefab"));
 
         Add<ReviewClicked>("Review").Clicked();
         Add<OpenLP>("Site").OpenUrl();

@@ -29,7 +29,7 @@ public class StoryTests : Play
         enter.IncreaseProgress();
         Assert.Same(enter.cry, cherry.sprite);
         Assert.Equal(Color.gray, enter.GetComponent<Button>().colors.normalColor);
-        Assert.True(GameObject.Find("LoadingImage").transform.GetSiblingIndex() > enter.transform.GetSiblingIndex());
+        Assert.True(Index("LoadingImage") > enter.transform.GetSiblingIndex());
         Assert.Equal("en 0", story.text);
         Host.Run(2.05f);
         Assert.Equal(("en 1", 0.2f), (story.text, bar.fillAmount));
