@@ -91,9 +91,12 @@ public class ModeTests : Play
         Assert.Equal(0, PlayerPrefs.GetInt("EASTER"));
         Assert.Equal(1, PlayerPrefs.GetInt("HARDSTAGE"));
         Assert.Equal("<color=white><b>HARD 01 </b> TAP ENTER</color>", GameObject.Find("HeaderStageName").GetComponent<Text>().text);
-        GameObject.Find("Retry").GetComponent<RetryClickedController>().Clicked();
+        GameObject retry = GameObject.Find("Retry");
+        retry.GetComponent<RetryClickedController>().Clicked();
         Host.Frame();
         Assert.Equal("Stage4Scene", Scene);
+        Assert.True(retry == null);
+        Assert.NotNull(GameObject.Find("Retry"));
     }
 
     [Fact]
