@@ -33,8 +33,7 @@ public class ConciergeBigController : MonoBehaviour
     }
 
     /// <summary>
-    /// Shows the talk bubble again every 0.8 s. Once Dragged destroys it, calling SetActive here
-    /// fails.
+    /// Shows the talk bubble again every 0.8 s, until Dragged destroys it.
     /// </summary>
     void Update()
     {
@@ -42,7 +41,10 @@ public class ConciergeBigController : MonoBehaviour
         if(delta > span)
         {
             delta = 0f;
-            talk.SetActive(true);
+            if (talk != null)
+            {
+                talk.SetActive(true);
+            }
         }
     }
 }

@@ -18,6 +18,7 @@ public class ConciergeMovingContrtoller : MonoBehaviour
     /// </summary>
     public void Dragged()
     {
+        StopAllCoroutines();
         animator.speed = 1f;
         transform.position = Input.mousePosition;
     }

@@ -19,6 +19,7 @@ public class ConciergeTalkMoving : MonoBehaviour
     public void Dragged()
     {
         Destroy(talk);
+        StopAllCoroutines();
         animator.speed = 1f;
         transform.position = Input.mousePosition;
     }

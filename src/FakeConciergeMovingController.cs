@@ -24,6 +24,7 @@ public class FakeConciergeMovingController : MonoBehaviour
 
     public void Dragged()
     {
+        StopAllCoroutines();
         animator.speed = 1f;
         // Input.mousePosition is in screen pixels, so this fits a Screen Space Overlay canvas.
         gameObject.transform.position = Input.mousePosition;

@@ -7,6 +7,7 @@ public class Scroll : MonoBehaviour {
 
     private GameObject scrollBar;
 	private GameObject bgScroll;
+	private bool fading;
 
 	// Use this for initialization
 	void Start () {
@@ -35,19 +36,20 @@ public class Scroll : MonoBehaviour {
     public void Scrolled()
     {
 
-        // Started by name. Each call starts a new Fade, but while the handle is visible the alpha
-        // check makes it return at once.
+        // Started by name. Each call starts a new Fade, but while one runs the check makes it
+        // return at once.
         StartCoroutine("Fade");
     }
 
     /// <summary>
-    /// Runs only when the handle is fully hidden. It shows the handle for 2 seconds, then lowers
+    /// Runs only when no other Fade is running. It shows the handle for 2 seconds, then lowers
     /// alpha by 0.1 every 0.1 second, reaching 0 about 3 seconds after the start.
     /// </summary>
     IEnumerator Fade() 
     {
-		if (scrollBar.GetComponent<CanvasRenderer>().GetAlpha() == 0f)
+		if (!fading)
         {
+            fading = true;
 			scrollBar.GetComponent<CanvasRenderer>().SetAlpha(1f);
 
 			yield return new WaitForSeconds(2.0f);
@@ -98,6 +100,7 @@ public class Scroll : MonoBehaviour {
             yield return new WaitForSeconds(0.1f);
 
             scrollBar.GetComponent<CanvasRenderer>().SetAlpha(0.0f);
+            fading = false;
         }
     }
 

@@ -47,6 +47,8 @@ public class Stage19Timer : MonoBehaviour
                 GameObject stage = Instantiate(explosionPrefab);
                 stage.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
                 stage.transform.SetSiblingIndex(3);
+                // The countdown ends here, so the destroyed label is not read again.
+                Destroy(this);
             }
         }
         else

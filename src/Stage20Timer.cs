@@ -43,6 +43,8 @@ public class Stage20Timer : MonoBehaviour
                 GameObject stage = Instantiate(explosionPrefab);
                 stage.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
                 stage.transform.SetSiblingIndex(5);
+                // The countdown ends here, so the destroyed label is not read again.
+                Destroy(this);
             }
         }
         else

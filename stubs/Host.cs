@@ -224,6 +224,11 @@ namespace StandIn
             }
         }
 
+        internal static void StopRoutines(MonoBehaviour owner)
+        {
+            routines.RemoveAll(r => r.owner == owner);
+        }
+
         // Runs the coroutine up to its next yield; false once it has ended.
         static bool Step(Routine routine)
         {

@@ -101,6 +101,11 @@ namespace UnityEngine
             MethodInfo method = GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
             StartCoroutine((IEnumerator)method.Invoke(this, null));
         }
+
+        public void StopAllCoroutines()
+        {
+            Host.StopRoutines(this);
+        }
     }
 
     public sealed class GameObject : Object
@@ -145,8 +150,13 @@ namespace UnityEngine
             get { return active && !destroyed && (rect.parentTransform == null || rect.parentTransform.owner.activeInHierarchy); }
         }
 
+        // A destroyed object throws, as in the engine.
         public void SetActive(bool value)
         {
+            if (destroyed)
+            {
+                throw new InvalidOperationException("The object " + name + " has been destroyed.");
+            }
             active = value;
         }
 

@@ -17,7 +17,7 @@ public class BombTests : Play
         Canvas();
         Make("Bomb");
         Text time = Label("Timer");
-        Component script = Attach(time.gameObject, timer);
+        Component script = Attach(Make("Director"), timer);
         GameObject explosion = Host.Prefab("Explosion");
         explosion.AddComponent<ExplosionController>();
         SetField(script, "explosionPrefab", explosion);
@@ -32,6 +32,7 @@ public class BombTests : Play
         Assert.NotNull(GameObject.Find("Explosion(Clone)"));
 
         Host.Run(1.9f);
+        Assert.Empty(Host.Errors);
         Assert.Empty(Host.Urls);
         Host.Run(0.2f);
         Assert.Equal(new[] { "https://game-site.example/web/over/" }, Host.Urls);

@@ -127,5 +127,8 @@ public class ConciergeTests : Play
         Assert.Empty(Host.Urls);
         concierge.Clicked();
         Assert.Single(Host.Urls);
+        Host.Run(1f);
+        Assert.Null(GameObject.Find("Talk"));
+        Assert.Empty(Host.Errors);
     }
 }

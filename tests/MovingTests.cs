@@ -238,7 +238,7 @@ public class MovingTests : Play
         scroll.StartScroll();
         scroll.Scrolled();
         Host.Run(4f);
-        Assert.Equal(1f, handle.GetAlpha());
+        Assert.Equal(0f, handle.GetAlpha());
         Assert.Equal(0f, track.GetAlpha());
     }
 }
