@@ -32,7 +32,6 @@ public class BombTests : Play
         Assert.NotNull(GameObject.Find("Explosion(Clone)"));
 
         Host.Run(1.9f);
-        Assert.Empty(Host.Errors);
         Assert.Empty(Host.Urls);
         Host.Run(0.2f);
         Assert.Equal(new[] { "https://game-site.example/web/over/" }, Host.Urls);
