@@ -24,7 +24,7 @@ public class Easteregg : MonoBehaviour
 
             if (PlayerPrefs.GetInt("EASTER", 0) == 0)
             {
-                ads = Instantiate(onPrefab) as GameObject;
+                ads = Instantiate(onPrefab);
                 PlayerPrefs.SetInt("EASTER", 1);
 
                 // Start looks up block only once; if it is not in the scene, this dereference
@@ -33,7 +33,7 @@ public class Easteregg : MonoBehaviour
             }
             else
             {
-                ads = Instantiate(offPrefab) as GameObject;
+                ads = Instantiate(offPrefab);
                 PlayerPrefs.SetInt("EASTER", 0);
 
                 block.SetActive(false);

@@ -10,7 +10,7 @@ public class Howto1Controller : MonoBehaviour
 
     public void Clicked()
     {
-        var howtoGameObject = Instantiate(howtoPrefab) as GameObject;
+        var howtoGameObject = Instantiate(howtoPrefab);
         howtoGameObject.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
         // Renamed so GameObject.Find can locate it without the "(Clone)" suffix.
         howtoGameObject.name = "HowtoPrefab";

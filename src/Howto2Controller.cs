@@ -11,13 +11,13 @@ public class Howto2Controller : MonoBehaviour
 
     public void Clicked()
     {
-        var howtoGameObject = Instantiate(howtoPrefab) as GameObject;
+        var howtoGameObject = Instantiate(howtoPrefab);
         howtoGameObject.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
         // Instance names drop the "(Clone)" suffix so that Find-based lookups elsewhere can match
         // them.
         howtoGameObject.name = "HowtoPrefab3";
 
-        var enterGameObject = Instantiate(enterPrefab) as GameObject;
+        var enterGameObject = Instantiate(enterPrefab);
         enterGameObject.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
         enterGameObject.name = "enterPrefab";
 

@@ -23,12 +23,12 @@ public class HowtoButtonController : MonoBehaviour
         howtoButton = GameObject.Find("SettingsHowtoButtonPrefab");
         reviewButton = GameObject.Find("SettingsReviewButtonPrefab");
 
-        var graytopGameObject = Instantiate(grayPrefab) as GameObject;
+        var graytopGameObject = Instantiate(grayPrefab);
         graytopGameObject.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
         // The overlay is named GrayTopPrefab, the name the Emon close controllers look for.
         graytopGameObject.name = "GrayTopPrefab";
 
-        var settingsGameObject = Instantiate(howtoPrefab) as GameObject;
+        var settingsGameObject = Instantiate(howtoPrefab);
         settingsGameObject.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
         settingsGameObject.name = "HowtoPrefab";
 

@@ -36,20 +36,20 @@ public class SettingsButtonController : MonoBehaviour {
 				Destroy(howtoObj);
 			}
 
-			GameObject pop = Instantiate(settingsPop) as GameObject;
+			GameObject pop = Instantiate(settingsPop);
 			// Passing false keeps each prefab's own layout values instead of its world position.
 			pop.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
 
-			GameObject back = Instantiate(settingsClose) as GameObject;
+			GameObject back = Instantiate(settingsClose);
 			back.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
 
-			GameObject info = Instantiate(infoButton) as GameObject;
+			GameObject info = Instantiate(infoButton);
 			info.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
 
-			GameObject howto = Instantiate(howtoButton) as GameObject;
+			GameObject howto = Instantiate(howtoButton);
 			howto.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
 
-			GameObject review = Instantiate(reviewButton) as GameObject;
+			GameObject review = Instantiate(reviewButton);
 			review.transform.SetParent(FindObjectOfType<Canvas>().transform, false); 
 
 			// The check above and SettingsCloseController find these objects by exactly these

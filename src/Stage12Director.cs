@@ -49,7 +49,7 @@ public class Stage12Director : MonoBehaviour
 	// Update is called once per frame
 	void Update()
 	{
-		if (progressbar.GetComponent<UnityEngine.UI.Image>().fillAmount >= 1)
+		if (progressbar.GetComponent<Image>().fillAmount >= 1)
 		{
 			SceneManager.LoadScene("Stage13Scene");
 		}

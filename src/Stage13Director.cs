@@ -53,7 +53,7 @@ public class Stage13Director : MonoBehaviour
 	// Update is called once per frame
 	void Update()
 	{
-		if (progressbar.GetComponent<UnityEngine.UI.Image>().fillAmount >= 1)
+		if (progressbar.GetComponent<Image>().fillAmount >= 1)
 		{
 			SceneManager.LoadScene("Stage14Scene");
 		}

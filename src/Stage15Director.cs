@@ -4,10 +4,6 @@ using System.Collections.Generic;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 
-using System.Collections.Generic;
-using UnityEngine.UI;
-
-
 /// <summary>
 /// Stage 15 director; HARD page 15 is hard stage 10, and a full progress bar loads Stage 16.
 /// </summary>
@@ -55,7 +51,7 @@ public class Stage15Director : MonoBehaviour
 	// Update is called once per frame
 	void Update()
 	{
-		if (progressbar.GetComponent<UnityEngine.UI.Image>().fillAmount >= 1)
+		if (progressbar.GetComponent<Image>().fillAmount >= 1)
 		{
 			SceneManager.LoadScene("Stage16Scene");
 		}

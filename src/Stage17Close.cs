@@ -26,7 +26,7 @@ public class Stage17Close : MonoBehaviour
 
         openButton = GameObject.Find("OpenButtonPrefab");
         GameObject ads111 = Instantiate(ads1Prefab);
-        ads111.transform.SetParent(FindObjectOfType<Canvas>().transform.transform, false);
+        ads111.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
         // This name is what Stage17Open looks up, so the two handlers swap state through scene
         // names.
         ads111.name = "Stage17Ads1Prefab";

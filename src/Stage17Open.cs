@@ -31,7 +31,7 @@ public class Stage17Open : MonoBehaviour
         outAnchor = GameObject.Find("OutAnchor");
 
         GameObject ads222 = Instantiate(ads2Prefab);
-        ads222.transform.SetParent(FindObjectOfType<Canvas>().transform.transform, false);
+        ads222.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
         // Stage17Close finds these three new objects by these exact names.
         ads222.name = "Ads2Prefab";
         ads222.transform.position = ads1.transform.position;

@@ -18,11 +18,11 @@ public class StartTime : MonoBehaviour
     private System.Collections.IEnumerator Increment()
     {
         // Steps add 0.2, 0.3 and 0.5, reaching 1.0 from an empty bar just as the scene loads.
-        progressbar.gameObject.GetComponent<Image>().fillAmount += 0.2f;
+        progressbar.GetComponent<Image>().fillAmount += 0.2f;
         yield return new WaitForSeconds(0.4f);
-        progressbar.gameObject.GetComponent<Image>().fillAmount += 0.3f;
+        progressbar.GetComponent<Image>().fillAmount += 0.3f;
         yield return new WaitForSeconds(0.7f);
-        progressbar.gameObject.GetComponent<Image>().fillAmount += 0.5f;
+        progressbar.GetComponent<Image>().fillAmount += 0.5f;
         SceneManager.LoadScene("Stage1Scene");
     }
 

@@ -74,7 +74,7 @@ public class TextController : MonoBehaviour
     void Start()
     {
         loading = GameObject.Find ("LoadingImage");
-        loading.gameObject.SetActive (false);
+        loading.SetActive (false);
 
         progressbar = GameObject.Find ("ProgressBarPrefab");
 
@@ -134,7 +134,7 @@ public class TextController : MonoBehaviour
 
         // A full loading bar stops the advert spawning for good, since checker is never set back
         // to true after line 43.
-        if (progressbar.gameObject.GetComponent<Image> ().fillAmount >= 1) {
+        if (progressbar.GetComponent<Image> ().fillAmount >= 1) {
             checker = false;
         }
 
@@ -148,13 +148,13 @@ public class TextController : MonoBehaviour
 
                 firstAds.SetActive (false);
 
-                GameObject canvas = Instantiate (leftPrefab) as GameObject;
+                GameObject canvas = Instantiate (leftPrefab);
                 // Passing false keeps the prefab's local layout rather than its world position,
                 // which is then set from the anchor.
                 canvas.transform.SetParent (FindObjectOfType<Canvas> ().transform, false);
                 canvas.transform.position = anchorLeft.transform.position;
 
-                GameObject canvas2 = Instantiate (rightPrefab) as GameObject;
+                GameObject canvas2 = Instantiate (rightPrefab);
                 canvas2.transform.SetParent (FindObjectOfType<Canvas> ().transform, false);
                 canvas2.transform.position = anchorRight.transform.position;
             }
@@ -217,7 +217,7 @@ public class TextController : MonoBehaviour
         this.timeElapsed = Time.time;
 
         if (currentLine == 9) {
-            loading.gameObject.SetActive (true);
+            loading.SetActive (true);
             enter.SetActive (true);
             firstAds.SetActive (true);
             // Fades the first advert in over about 1.2 s.
@@ -288,25 +288,25 @@ public class TextController : MonoBehaviour
     /// </summary>
     private System.Collections.IEnumerator Increment()
     {
-        firstAds.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (0.1f);
+        firstAds.GetComponent<CanvasRenderer> ().SetAlpha (0.1f);
         yield return new WaitForSeconds(0.3f);
-        firstAds.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (0.2f);
+        firstAds.GetComponent<CanvasRenderer> ().SetAlpha (0.2f);
         yield return new WaitForSeconds(0.2f);
-        firstAds.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (0.3f);
+        firstAds.GetComponent<CanvasRenderer> ().SetAlpha (0.3f);
         yield return new WaitForSeconds(0.1f);
-        firstAds.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (0.4f);
+        firstAds.GetComponent<CanvasRenderer> ().SetAlpha (0.4f);
         yield return new WaitForSeconds(0.1f);
-        firstAds.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (0.5f);
+        firstAds.GetComponent<CanvasRenderer> ().SetAlpha (0.5f);
         yield return new WaitForSeconds(0.1f);
-        firstAds.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (0.6f);
+        firstAds.GetComponent<CanvasRenderer> ().SetAlpha (0.6f);
         yield return new WaitForSeconds(0.1f);
-        firstAds.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (0.7f);
+        firstAds.GetComponent<CanvasRenderer> ().SetAlpha (0.7f);
         yield return new WaitForSeconds(0.1f);
-        firstAds.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (0.8f);
+        firstAds.GetComponent<CanvasRenderer> ().SetAlpha (0.8f);
         yield return new WaitForSeconds(0.1f);
-        firstAds.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (0.9f);
+        firstAds.GetComponent<CanvasRenderer> ().SetAlpha (0.9f);
         yield return new WaitForSeconds(0.1f);
-        firstAds.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (1.0f);
+        firstAds.GetComponent<CanvasRenderer> ().SetAlpha (1.0f);
     }
 
     /// <summary>
@@ -314,25 +314,25 @@ public class TextController : MonoBehaviour
     /// </summary>
     private System.Collections.IEnumerator CherryBoy()
     {
-        adsCherry.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (0.1f);
+        adsCherry.GetComponent<CanvasRenderer> ().SetAlpha (0.1f);
         yield return new WaitForSeconds(0.2f);
-        adsCherry.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (0.2f);
+        adsCherry.GetComponent<CanvasRenderer> ().SetAlpha (0.2f);
         yield return new WaitForSeconds(0.2f);
-        adsCherry.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (0.3f);
+        adsCherry.GetComponent<CanvasRenderer> ().SetAlpha (0.3f);
         yield return new WaitForSeconds(0.2f);
-        adsCherry.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (0.4f);
+        adsCherry.GetComponent<CanvasRenderer> ().SetAlpha (0.4f);
         yield return new WaitForSeconds(0.2f);
-        adsCherry.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (0.5f);
+        adsCherry.GetComponent<CanvasRenderer> ().SetAlpha (0.5f);
         yield return new WaitForSeconds(0.2f);
-        adsCherry.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (0.6f);
+        adsCherry.GetComponent<CanvasRenderer> ().SetAlpha (0.6f);
         yield return new WaitForSeconds(0.2f);
-        adsCherry.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (0.7f);
+        adsCherry.GetComponent<CanvasRenderer> ().SetAlpha (0.7f);
         yield return new WaitForSeconds(0.2f);
-        adsCherry.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (0.8f);
+        adsCherry.GetComponent<CanvasRenderer> ().SetAlpha (0.8f);
         yield return new WaitForSeconds(0.2f);
-        adsCherry.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (0.9f);
+        adsCherry.GetComponent<CanvasRenderer> ().SetAlpha (0.9f);
         yield return new WaitForSeconds(0.2f);
-        adsCherry.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (1.0f);
+        adsCherry.GetComponent<CanvasRenderer> ().SetAlpha (1.0f);
     }
 
     /// <summary>
@@ -341,25 +341,25 @@ public class TextController : MonoBehaviour
     /// </summary>
     private System.Collections.IEnumerator CherryBoyRemoved()
     {
-        adsCherry.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (1.0f);
+        adsCherry.GetComponent<CanvasRenderer> ().SetAlpha (1.0f);
         yield return new WaitForSeconds(0.1f);
-        adsCherry.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (0.9f);
+        adsCherry.GetComponent<CanvasRenderer> ().SetAlpha (0.9f);
         yield return new WaitForSeconds(0.1f);
-        adsCherry.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (0.8f);
+        adsCherry.GetComponent<CanvasRenderer> ().SetAlpha (0.8f);
         yield return new WaitForSeconds(0.1f);
-        adsCherry.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (0.7f);
+        adsCherry.GetComponent<CanvasRenderer> ().SetAlpha (0.7f);
         yield return new WaitForSeconds(0.1f);
-        adsCherry.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (0.6f);
+        adsCherry.GetComponent<CanvasRenderer> ().SetAlpha (0.6f);
         yield return new WaitForSeconds(0.1f);
-        adsCherry.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (0.5f);
+        adsCherry.GetComponent<CanvasRenderer> ().SetAlpha (0.5f);
         yield return new WaitForSeconds(0.1f);
-        adsCherry.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (0.4f);
+        adsCherry.GetComponent<CanvasRenderer> ().SetAlpha (0.4f);
         yield return new WaitForSeconds(0.1f);
-        adsCherry.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (0.3f);
+        adsCherry.GetComponent<CanvasRenderer> ().SetAlpha (0.3f);
         yield return new WaitForSeconds(0.1f);
-        adsCherry.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (0.2f);
+        adsCherry.GetComponent<CanvasRenderer> ().SetAlpha (0.2f);
         yield return new WaitForSeconds(0.1f);
-        adsCherry.gameObject.GetComponent<CanvasRenderer> ().SetAlpha (0.1f);
+        adsCherry.GetComponent<CanvasRenderer> ().SetAlpha (0.1f);
 
         adsCherry.SetActive (false);
     }

@@ -17,11 +17,11 @@ public class TitleNewButtonController : MonoBehaviour
 
     private System.Collections.IEnumerator Increment(int num)
     {
-        progressbar.gameObject.GetComponent<Image>().fillAmount += 0.2f;
+        progressbar.GetComponent<Image>().fillAmount += 0.2f;
         yield return new WaitForSeconds(0.4f);
-        progressbar.gameObject.GetComponent<Image>().fillAmount += 0.3f;
+        progressbar.GetComponent<Image>().fillAmount += 0.3f;
         yield return new WaitForSeconds(0.7f);
-        progressbar.gameObject.GetComponent<Image>().fillAmount += 0.5f;
+        progressbar.GetComponent<Image>().fillAmount += 0.5f;
         // The scene name is built from the number; STAGE 3 gives "Stage3Scene", which has to exist
         // in the build.
         string scene = "Stage"+ num.ToString();

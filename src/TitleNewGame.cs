@@ -17,11 +17,11 @@ public class TitleNewGame : MonoBehaviour
     {
         // Adds to the current fill, so a second click during loading pushes the bar past full and
         // starts another load.
-        progressbar.gameObject.GetComponent<Image>().fillAmount += 0.2f;
+        progressbar.GetComponent<Image>().fillAmount += 0.2f;
         yield return new WaitForSeconds(0.4f);
-        progressbar.gameObject.GetComponent<Image>().fillAmount += 0.3f;
+        progressbar.GetComponent<Image>().fillAmount += 0.3f;
         yield return new WaitForSeconds(0.7f);
-        progressbar.gameObject.GetComponent<Image>().fillAmount += 0.5f;
+        progressbar.GetComponent<Image>().fillAmount += 0.5f;
         SceneManager.LoadScene("Stage1Scene");
     }
 

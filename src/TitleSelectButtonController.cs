@@ -16,11 +16,11 @@ public class TitleSelectButtonController : MonoBehaviour
     private System.Collections.IEnumerator Increment()
     {
         // Increments are 0.2, 0.3 and 0.5, which total exactly one full bar from empty.
-        progressbar.gameObject.GetComponent<Image>().fillAmount += 0.2f;
+        progressbar.GetComponent<Image>().fillAmount += 0.2f;
         yield return new WaitForSeconds(0.4f);
-        progressbar.gameObject.GetComponent<Image>().fillAmount += 0.3f;
+        progressbar.GetComponent<Image>().fillAmount += 0.3f;
         yield return new WaitForSeconds(0.7f);
-        progressbar.gameObject.GetComponent<Image>().fillAmount += 0.5f;
+        progressbar.GetComponent<Image>().fillAmount += 0.5f;
         SceneManager.LoadScene("SelectScene");
     }
 

@@ -17,7 +17,7 @@ public class TrueClearDirector : MonoBehaviour
     private void Update()
     {
         // Checked every frame, so LoadScene is called on each frame until the scene changes.
-        if (progressbar.gameObject.GetComponent<Image>().fillAmount >= 1)
+        if (progressbar.GetComponent<Image>().fillAmount >= 1)
         {
             SceneManager.LoadScene("NovelScene");
         }    
