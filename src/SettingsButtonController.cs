@@ -21,15 +21,13 @@ public class SettingsButtonController : MonoBehaviour {
     public void Clicked()
     {
 		
-		GameObject settingsPopObj = null;
-		settingsPopObj = GameObject.Find("SettingsPrefab");
+		GameObject settingsPopObj = GameObject.Find("SettingsPrefab");
 
 		//if settings are not open yet
 		if (settingsPopObj == null)
         {
 
-			GameObject howtoObj = null;
-			howtoObj = GameObject.Find("HowtoPrefab");
+			GameObject howtoObj = GameObject.Find("HowtoPrefab");
 
 			if (howtoObj != null)
 			{

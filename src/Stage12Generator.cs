@@ -17,8 +17,7 @@ public class Stage12Generator : MonoBehaviour
 
 	public void scrolled()
 	{
-		GameObject popup = null;
-		popup = GameObject.Find("PopupBuPrefab");
+		GameObject popup = GameObject.Find("PopupBuPrefab");
 		// The popup's name doubles as the "already open" flag, so at most one popup exists via
 		// this path.
 		if (popup == null && PlayerPrefs.GetInt("EASTER", 0) == 0)

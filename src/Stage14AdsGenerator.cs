@@ -20,7 +20,6 @@ public class Stage14AdsGenerator : MonoBehaviour
 		ads.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
 
 		var newPos = overAnchor.transform.position;
-		newPos = overAnchor.transform.position;
 		ads.transform.SetAsFirstSibling();
 		ads.transform.position = newPos;
 	}

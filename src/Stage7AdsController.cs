@@ -19,8 +19,7 @@ public class Stage7AdsController : MonoBehaviour
     {
         // 10 units per frame, not scaled by deltaTime.
         transform.Translate(10, 0, 0);
-        Vector3 temp = rightAnchor.transform.position;
-        if (transform.position.x > temp.x)
+        if (transform.position.x > rightAnchor.transform.position.x)
         {
             Destroy(gameObject);
         }

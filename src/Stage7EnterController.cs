@@ -20,7 +20,6 @@ public class Stage7EnterController : MonoBehaviour
     void Update()
     {
         transform.Translate(15, 0, 0);
-        Vector3 temp = rightAnchor.transform.position;
 
         // Once loading reaches 10 percent, the button is never destroyed at the edge and keeps
         // moving off-screen.
@@ -29,7 +28,7 @@ public class Stage7EnterController : MonoBehaviour
             return;
         }
 
-        if (transform.position.x > temp.x)
+        if (transform.position.x > rightAnchor.transform.position.x)
         {
             Destroy(gameObject);
         }

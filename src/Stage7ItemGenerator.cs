@@ -38,18 +38,17 @@ public class Stage7ItemGenerator : MonoBehaviour
             GameObject ads = Instantiate(adsPrefab);
             ads.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
 
-            Vector3 temp;
-            temp = LeftAnchor.transform.position;
+            Vector3 newPos = LeftAnchor.transform.position;
             // The height is random between the bottom and top anchors; float Range includes both
             // ends.
             float random = Random.Range(BottomAnchor.transform.position.y, TopAnchor.transform.position.y);
-            temp.y = random;
-            temp.x = LeftAnchor.transform.position.x;
+            newPos.y = random;
+            newPos.x = LeftAnchor.transform.position.x;
 
             // Adverts are placed at index 1, just after the Enter buttons placed first, so they
             // are drawn over them.
             ads.transform.SetSiblingIndex(1);
-            ads.transform.position = temp;
+            ads.transform.position = newPos;
         }
 
         if (deltaEnter >= spanEnter)
@@ -58,15 +57,14 @@ public class Stage7ItemGenerator : MonoBehaviour
             GameObject enter = Instantiate(enterPrefab);
             enter.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
 
-            Vector3 temp;
-            temp = LeftAnchor.transform.position;
+            Vector3 newPos = LeftAnchor.transform.position;
             float random = Random.Range(BottomAnchor.transform.position.y, TopAnchor.transform.position.y);
-            temp.y = random;
-            temp.x = LeftAnchor.transform.position.x;
+            newPos.y = random;
+            newPos.x = LeftAnchor.transform.position.x;
 
             // First sibling means drawn behind everything else, so adverts can hide it.
             enter.transform.SetAsFirstSibling();
-            enter.transform.position = temp;
+            enter.transform.position = newPos;
         }
     }
 }

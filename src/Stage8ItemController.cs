@@ -69,14 +69,9 @@ public class Stage8ItemController : MonoBehaviour
             GameObject tubeAds2 = Instantiate(tubeAds2Prefab);
             tubeAds2.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
 
-            Vector3 temp;
-            temp = tubeAds1sec.transform.position;
-
-            
-            
             // Placed first so it is drawn behind the other canvas children.
             tubeAds2.transform.SetAsFirstSibling();
-            tubeAds2.transform.position = temp;
+            tubeAds2.transform.position = tubeAds1sec.transform.position;
 
             Destroy(tubeAds1sec);
         }
