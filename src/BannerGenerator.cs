@@ -70,19 +70,19 @@ public class BannerGenerator : MonoBehaviour
         if (delta >= span && PlayerPrefs.GetInt("EASTER", 0) == 0)
         {
             delta = 0f;
-            GameObject temp = Instantiate(banners);
+            GameObject banner = Instantiate(banners);
             // i is incremented before use, so the i == 0 branch below never runs; positions always
             // come from the else branch.
             i++;
-            string a = i.ToString();
+            string number = i.ToString();
             // The same loading, enter and under objects are renamed and moved each time; only the
             // banner is newly created.
-            loading.name = "loading" + a;
-            temp.name = "banner" + a;
-            enterButton.name = "enter" + a;
-            underImage.name = "under" + a;
+            loading.name = "loading" + number;
+            banner.name = "banner" + number;
+            enterButton.name = "enter" + number;
+            underImage.name = "under" + number;
             loading.transform.SetParent(content.transform, false);
-            temp.transform.SetParent(content.transform, false);
+            banner.transform.SetParent(content.transform, false);
             enterButton.transform.SetParent(content.transform, false);
             if (i == 0)
             {
@@ -94,7 +94,7 @@ public class BannerGenerator : MonoBehaviour
                 underPos.y = underAnchor.transform.localPosition.y + steps * i;
                 underImage.transform.localPosition = underPos;
                 loading.transform.position = firstLoading.transform.localPosition;
-                temp.transform.position = firstBanner.transform.localPosition;
+                banner.transform.position = firstBanner.transform.localPosition;
             }
             else
             {
@@ -112,7 +112,7 @@ public class BannerGenerator : MonoBehaviour
 
                 var bannerPos = firstBanner.transform.localPosition;
                 bannerPos.y = firstBanner.transform.localPosition.y + steps * i;
-                temp.transform.localPosition = bannerPos;
+                banner.transform.localPosition = bannerPos;
             }
 
         }

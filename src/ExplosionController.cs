@@ -20,8 +20,8 @@ public class ExplosionController : MonoBehaviour
     {
         yield return new WaitForSeconds(2f);
 
-        string sceneNaming = SceneManager.GetActiveScene().name;
-        SceneManager.LoadScene(sceneNaming);
+        string scene = SceneManager.GetActiveScene().name;
+        SceneManager.LoadScene(scene);
 
         Application.OpenURL("https://game-site.example/web/over/");
     }

@@ -25,16 +25,16 @@ public class SelectDirector : MonoBehaviour
 			{
                 string obName = "SelectButton";
                 obName += i.ToString();
-                // Buttons must be named SelectButton1 to SelectButton22. If a name is missing, ok
-                // is null and Start throws.
-                GameObject ok = GameObject.Find(obName);
+                // Buttons must be named SelectButton1 to SelectButton22. If a name is missing,
+                // button is null and Start throws.
+                GameObject button = GameObject.Find(obName);
 				Debug.Log(obName);
-				ColorBlock cb = ok.GetComponent<Button>().colors;
+				ColorBlock cb = button.GetComponent<Button>().colors;
 				cb.normalColor = Color.gray;
                 cb.highlightedColor = Color.gray;
 				cb.pressedColor = Color.gray;
                 cb.disabledColor = Color.gray;
-				ok.GetComponent<Button>().colors = cb;
+				button.GetComponent<Button>().colors = cb;
 			}
 		}
 
@@ -47,30 +47,30 @@ public class SelectDirector : MonoBehaviour
             {
                 string obName = "Hard";
                 obName += i.ToString();
-                GameObject ok = GameObject.Find(obName);
-                Debug.Log(ok);
-                ColorBlock cb = ok.GetComponent<Button>().colors;
+                GameObject button = GameObject.Find(obName);
+                Debug.Log(button);
+                ColorBlock cb = button.GetComponent<Button>().colors;
                 // The locked look is colour only: the buttons stay clickable, and LoadStages does
                 // the real unlock check.
                 cb.normalColor = new Color32(60, 60, 60, 255);
                 cb.highlightedColor = new Color32(60, 60, 60, 255);
                 cb.pressedColor = new Color32(60, 60, 60, 255);
                 cb.disabledColor = new Color32(60, 60, 60, 255);
-                ok.GetComponent<Button>().colors = cb;
+                button.GetComponent<Button>().colors = cb;
             }
         }
 
 		if (PlayerPrefs.GetInt("NOVEL", 0) == 0)
 		{
           
-            GameObject ok = GameObject.Find("NovelSelect");
+            GameObject button = GameObject.Find("NovelSelect");
          
-            ColorBlock cb = ok.GetComponent<Button>().colors;
+            ColorBlock cb = button.GetComponent<Button>().colors;
             cb.normalColor = new Color32(60, 60, 60, 255);
             cb.highlightedColor = new Color32(60, 60, 60, 255);
             cb.pressedColor = new Color32(60, 60, 60, 255);
             cb.disabledColor = new Color32(60, 60, 60, 255);
-            ok.GetComponent<Button>().colors = cb;
+            button.GetComponent<Button>().colors = cb;
            
 		}
 

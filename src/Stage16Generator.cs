@@ -32,25 +32,25 @@ public class Stage16Generator : MonoBehaviour
             GameObject gray = Instantiate(grayPrefab);
             gray.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
             
-            GameObject closePrefabe1 = Instantiate(closePrefab);
-            closePrefabe1.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
+            GameObject close = Instantiate(closePrefab);
+            close.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
 
-            GameObject emon22 = Instantiate(emon2Prefab);
-            emon22.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
+            GameObject emon2 = Instantiate(emon2Prefab);
+            emon2.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
 
             // Each instance is appended as last sibling, so creation order sets draw order: emon1
             // ends on top.
-            GameObject emon11 = Instantiate(emon1Prefab);
-            emon11.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
+            GameObject emon1 = Instantiate(emon1Prefab);
+            emon1.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
 
             // Moves the grey cover to index 5, placing it among existing scene children rather
             // than over the new items.
             gray.transform.SetSiblingIndex(5);
             
             gray.name = "GrayTopPrefab";
-            closePrefabe1.name = "EmonClosePrefab";
-            emon11.name = "Emon1Prefab";
-            emon22.name = "Emon2Prefab";
+            close.name = "EmonClosePrefab";
+            emon1.name = "Emon1Prefab";
+            emon2.name = "Emon2Prefab";
         }
 	}
 }

@@ -25,16 +25,16 @@ public class Stage17Close : MonoBehaviour
         enterAnchor = GameObject.Find("EnterAnchor");
 
         openButton = GameObject.Find("OpenButtonPrefab");
-        GameObject ads111 = Instantiate(ads1Prefab);
-        ads111.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
+        GameObject ads1 = Instantiate(ads1Prefab);
+        ads1.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
         // This name is what Stage17Open looks up, so the two handlers swap state through scene
         // names.
-        ads111.name = "Stage17Ads1Prefab";
+        ads1.name = "Stage17Ads1Prefab";
 
         GameObject ads2 = GameObject.Find("Ads2Prefab");
         // Positions are copied before Destroy; destroyed objects are only removed at the end of
         // the frame, so reading them here still works.
-        ads111.transform.position = ads2.transform.position;
+        ads1.transform.position = ads2.transform.position;
 
         GameObject closeButton = GameObject.Find("CloseButtonPrefab");
         openButton.transform.SetAsLastSibling();

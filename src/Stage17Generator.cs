@@ -33,30 +33,30 @@ public class Stage17Generator : MonoBehaviour
             GameObject gray = Instantiate(grayPrefab);
             gray.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
             
-            GameObject closePrefabe1 = Instantiate(closePrefab);
-            closePrefabe1.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
+            GameObject close = Instantiate(closePrefab);
+            close.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
 
-            GameObject emon33 = Instantiate(emon3Prefab);
-            emon33.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
+            GameObject emon3 = Instantiate(emon3Prefab);
+            emon3.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
 
-            GameObject emon22 = Instantiate(emon2Prefab);
-            emon22.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
+            GameObject emon2 = Instantiate(emon2Prefab);
+            emon2.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
 
             // Each instance is appended last, so emon1 (named Emon3Prefab) ends on top of the
             // others.
-            GameObject emon11 = Instantiate(emon1Prefab);
-            emon11.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
+            GameObject emon1 = Instantiate(emon1Prefab);
+            emon1.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
 
             // The grey cover goes to index 6, below the items just added.
             gray.transform.SetSiblingIndex(6);
             
             gray.name = "GrayTopPrefab";
-            closePrefabe1.name = "EmonCloseWPrefab";
+            close.name = "EmonCloseWPrefab";
             // Instance names do not match the prefab fields: emon1 becomes Emon3, emon3 becomes
             // Emon5.
-            emon11.name = "Emon3Prefab";
-            emon22.name = "Emon4Prefab";
-            emon33.name = "Emon5Prefab";
+            emon1.name = "Emon3Prefab";
+            emon2.name = "Emon4Prefab";
+            emon3.name = "Emon5Prefab";
         }
     }
 }

@@ -30,11 +30,11 @@ public class Stage17Open : MonoBehaviour
         enterAnchor = GameObject.Find("EnterAnchor");
         outAnchor = GameObject.Find("OutAnchor");
 
-        GameObject ads222 = Instantiate(ads2Prefab);
-        ads222.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
+        GameObject ads2 = Instantiate(ads2Prefab);
+        ads2.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
         // Stage17Close finds these three new objects by these exact names.
-        ads222.name = "Ads2Prefab";
-        ads222.transform.position = ads1.transform.position;
+        ads2.name = "Ads2Prefab";
+        ads2.transform.position = ads1.transform.position;
 
         GameObject enterButton = Instantiate(enterButtonPrefab);
         enterButton.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
@@ -43,12 +43,12 @@ public class Stage17Open : MonoBehaviour
         enterButton.transform.SetAsLastSibling();
         enterButton.transform.position = enterAnchor.transform.position;
 
-        GameObject closePrefab1 = Instantiate(closeButtonPrefab);
-        closePrefab1.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
-        closePrefab1.name = "CloseButtonPrefab";
-        closePrefab1.transform.SetAsLastSibling();
+        GameObject closeButton = Instantiate(closeButtonPrefab);
+        closeButton.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
+        closeButton.name = "CloseButtonPrefab";
+        closeButton.transform.SetAsLastSibling();
         // The close button takes the open button's spot before that button is moved away.
-        closePrefab1.transform.position = open.transform.position;
+        closeButton.transform.position = open.transform.position;
 
         Destroy(ads1);
         open.transform.position = outAnchor.transform.position;

@@ -37,29 +37,29 @@ public class Stage18Generator : MonoBehaviour
             GameObject gray = Instantiate(grayPrefab);
             gray.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
             
-            GameObject closePrefabe1 = Instantiate(closePrefab);
-            closePrefabe1.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
+            GameObject close = Instantiate(closePrefab);
+            close.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
 
-            GameObject emon33 = Instantiate(emon3Prefab);
-            emon33.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
+            GameObject emon3 = Instantiate(emon3Prefab);
+            emon3.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
 
-            GameObject emon22 = Instantiate(emon2Prefab);
-            emon22.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
+            GameObject emon2 = Instantiate(emon2Prefab);
+            emon2.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
 
-            GameObject emon11 = Instantiate(emon1Prefab);
-            emon11.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
+            GameObject emon1 = Instantiate(emon1Prefab);
+            emon1.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
 
 
             // The grey cover goes to index 3, lower than on the earlier pages.
             gray.transform.SetSiblingIndex(3);
             
             gray.name = "GrayTopPrefab";
-            closePrefabe1.name = "EmonCloseVPrefab";
+            close.name = "EmonCloseVPrefab";
             // Names run Emon6 to Emon8 and EmonCloseVPrefab, distinct from those used on earlier
             // pages.
-            emon11.name = "Emon6Prefab";
-            emon22.name = "Emon7Prefab";
-            emon33.name = "Emon8Prefab";
+            emon1.name = "Emon6Prefab";
+            emon2.name = "Emon7Prefab";
+            emon3.name = "Emon8Prefab";
         }
 	}
 }

@@ -44,9 +44,9 @@ public class Stage19Timer : MonoBehaviour
 
                 // The explosion is placed at sibling index 3 under the first Canvas found, which
                 // sets its draw order among the stage's UI.
-                GameObject stage = Instantiate(explosionPrefab);
-                stage.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
-                stage.transform.SetSiblingIndex(3);
+                GameObject explosion = Instantiate(explosionPrefab);
+                explosion.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
+                explosion.transform.SetSiblingIndex(3);
                 // The countdown ends here, so the destroyed label is not read again.
                 Destroy(this);
             }
@@ -63,9 +63,9 @@ public class Stage19Timer : MonoBehaviour
                     Destroy(bomb);
                     Destroy(timerText);
 
-                    GameObject stage = Instantiate(explosionPrefab);
-                    stage.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
-                    stage.transform.SetSiblingIndex(3);
+                    GameObject explosion = Instantiate(explosionPrefab);
+                    explosion.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
+                    explosion.transform.SetSiblingIndex(3);
                 }
             }
         }

@@ -52,10 +52,10 @@ public class Stage20Generator : MonoBehaviour
     /// Looks objects up by name; if a name is missing or already destroyed, Find returns null and
     /// nothing is removed.
     /// </summary>
-    void Closing(string adsnum, string closenum)
+    void Closing(string adsName, string closeName)
     {
-        GameObject findads = GameObject.Find(adsnum);
-        GameObject findclose = GameObject.Find(closenum);
+        GameObject findads = GameObject.Find(adsName);
+        GameObject findclose = GameObject.Find(closeName);
 
         Destroy(findads);
         Destroy(findclose);

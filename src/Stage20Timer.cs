@@ -40,9 +40,9 @@ public class Stage20Timer : MonoBehaviour
                 Destroy(bomb);
                 Destroy(timerText);
 
-                GameObject stage = Instantiate(explosionPrefab);
-                stage.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
-                stage.transform.SetSiblingIndex(5);
+                GameObject explosion = Instantiate(explosionPrefab);
+                explosion.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
+                explosion.transform.SetSiblingIndex(5);
                 // The countdown ends here, so the destroyed label is not read again.
                 Destroy(this);
             }
@@ -59,9 +59,9 @@ public class Stage20Timer : MonoBehaviour
                     Destroy(bomb);
                     Destroy(timerText);
 
-                    GameObject stage = Instantiate(explosionPrefab);
-                    stage.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
-                    stage.transform.SetSiblingIndex(5);
+                    GameObject explosion = Instantiate(explosionPrefab);
+                    explosion.transform.SetParent(FindObjectOfType<Canvas>().transform, false);
+                    explosion.transform.SetSiblingIndex(5);
                 }
             }
         }

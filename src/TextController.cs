@@ -148,15 +148,15 @@ public class TextController : MonoBehaviour
 
                 firstAds.SetActive (false);
 
-                GameObject canvas = Instantiate (leftPrefab);
+                GameObject leftAds = Instantiate (leftPrefab);
                 // Passing false keeps the prefab's local layout rather than its world position,
                 // which is then set from the anchor.
-                canvas.transform.SetParent (FindObjectOfType<Canvas> ().transform, false);
-                canvas.transform.position = anchorLeft.transform.position;
+                leftAds.transform.SetParent (FindObjectOfType<Canvas> ().transform, false);
+                leftAds.transform.position = anchorLeft.transform.position;
 
-                GameObject canvas2 = Instantiate (rightPrefab);
-                canvas2.transform.SetParent (FindObjectOfType<Canvas> ().transform, false);
-                canvas2.transform.position = anchorRight.transform.position;
+                GameObject rightAds = Instantiate (rightPrefab);
+                rightAds.transform.SetParent (FindObjectOfType<Canvas> ().transform, false);
+                rightAds.transform.position = anchorRight.transform.position;
             }
         }
 
